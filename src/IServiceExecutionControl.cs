@@ -66,7 +66,7 @@ namespace Intel.DAL.Services.ExecutionControl
         /// <summary>
         /// Send summary break message to event broker.
         /// </summary>
-        void PublishExecutionStateSummaryBreakMessageToEventBroker(uint uNumberOfThreads, uint u8NumberOfInterestingThreads);
+        void PublishExecutionStateSummaryBreakMessageToEventBroker(uint uNumberOfThreads, uint uNumberOfInterestingThreads);
         /// <summary>
         /// Should the output break message be printed.
         /// </summary>

@@ -80,11 +80,11 @@ namespace Intel.DAL.Services.ExecutionControl
             return query;
         }
 
-        public void PublishExecutionStateSummaryBreakMessageToEventBroker(uint uNumberOfThreads, uint u8NumberOfInterestingThreads)
+        public void PublishExecutionStateSummaryBreakMessageToEventBroker(uint uNumberOfThreads, uint uNumberOfInterestingThreads)
         {
             if (ShouldOutputBreakMessage())
             {
-                eventBroker.GetEvent<PlatformBreakEvent>().Publish(String.Format("Break: {0} threads, {1} interesting threads", uNumberOfThreads, u8NumberOfInterestingThreads));
+                eventBroker.GetEvent<PlatformBreakEvent>().Publish(String.Format("Break: {0} threads, {1} interesting threads", uNumberOfThreads, uNumberOfInterestingThreads));
             }
         }
 
